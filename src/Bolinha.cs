@@ -30,7 +30,8 @@ public class Bolinha : MonoBehaviour
 	public static bool pegou;
 
 
-	public float tempo;
+	[NonSerialized]
+	public static float tempo;
 
 
 	public string resultado;

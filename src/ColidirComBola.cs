@@ -18,7 +18,7 @@ public class ColidirComBola : MonoBehaviour
 		// Hitting a wall ends ball play at once and sends the cat back to the start point.
 		if (other.gameObject.CompareTag("Parede"))
 		{
-			posicaoBola.tempo = 0;
+			Bolinha.tempo = 0;
 			Bolinha.pegou = false;
 			IA_gato.cInicio = true;
 			IA_gato.brincarB = false;

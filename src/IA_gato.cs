@@ -242,7 +242,7 @@ public class IA_gato : MonoBehaviour
 		bool sim = true;
 		// Falls back to idle only when no action flag is set; sentado is not tested here, unlike
 		// the movement test below.
-		if (entrou == sim && !clicoupata && !clicoupataorelha && !comer && !deitar && !deitado && !cInicio && !chamando && !chamou && !brincarB && !Bolinha.segurando && !play && !beber && !arranhar && !comertoc)
+		if (entrou == sim && !cutucada && !clicoupata && !clicoupataorelha && !comer && !deitar && !deitado && !cInicio && !chamando && !chamou && !brincarB && !Bolinha.segurando && !play && !beber && !arranhar && !comertoc)
 		{
 			animacao = 2;
 		}
@@ -659,7 +659,8 @@ public class IA_gato : MonoBehaviour
 			play = false;
 			tempocutucada = 5f;
 		}
-		if (sentado == sim)
+		// Sitting idles unless a poke or a call is playing.
+		if (sentado == sim && !cutucada && !clicoupata && !clicoupataorelha && !chamando && !chamou)
 		{
 			animacao = 2;
 		}
