@@ -29,7 +29,7 @@ public class LiberarItem : MonoBehaviour
 				Cutucada_alvo.pratotoc=false;
 				Cutucada_alvo.prato=sim;
 			}
-			if(Cutucada_alvo.prato==sim)
+			else if(Cutucada_alvo.prato==sim)
 			{
 				Cutucada_alvo.prato=false;
 				Cutucada_alvo.pratotoc=sim;

@@ -181,6 +181,14 @@ public class Loja : UnityEngine.MonoBehaviour
                     pagina = pagina - 10;
             }
 
+            // Every page except 5 gets the menudois box, under the page's buttons and items; the
+            // games page draws its own pvip box.
+            if (pagina != 5)
+            {
+                UnityEngine.GUI.skin = menudois;
+                UnityEngine.GUI.Box(new UnityEngine.Rect(200, 50, 450, 200), string.Empty);
+            }
+
             UnityEngine.GUI.skin = menum;
             UnityEngine.GUI.Box(new UnityEngine.Rect(50, 50, 150, 350), string.Empty);
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(95, 70, 60, 60), mu);
@@ -359,14 +367,6 @@ public class Loja : UnityEngine.MonoBehaviour
                         string.Empty + Idioma.maisjogos
                     ))
                     UnityEngine.Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
-            }
-
-            // Every page except 5 gets the menudois box, because the games page draws its own pvip
-            // box earlier.
-            if (pagina != 5)
-            {
-                UnityEngine.GUI.skin = menudois;
-                UnityEngine.GUI.Box(new UnityEngine.Rect(200, 50, 450, 200), string.Empty);
             }
         }
     }

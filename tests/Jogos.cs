@@ -93,15 +93,16 @@ public class Jogos
     [Fact]
     public void Loja_abre_na_pagina_5_e_navega()
     {
-        var s = Rodar(Aberto + "tap loja\ntap agua\nshow\ngui 125 100\ngui 575 200\ngui 125 170\ngui 275 115\ngui 125 362\ngui 400 150\nwait 85\nshow\ngui 675 75\nshow");
+        var s = Rodar(Aberto + "tap loja\ntap agua\nshow\ngui 125 100\ngui 575 200\nshow\ngui 125 170\ngui 275 115\ngui 125 362\ngui 400 150\nwait 85\nshow\ngui 675 75\nshow");
         Assert.Contains("Label (319,250,200,45) \"Watching Videos\"", s[1]);
         Assert.Contains("flags: sentado relaxado", s[1]);
         Assert.Contains("loja=True pagina=5", s[1]);
-        Assert.Contains("LoadLevel 3: no such level here, the scene stays", s[1]);
-        Assert.Contains("OpenURL https://play.google.com/store/apps/developer?id=Example+Studio", s[1]);
-        Assert.Contains("Label (319,250,200,45) \"relive the horse\"", s[2]);
-        Assert.Contains("especie=6", s[2]);
-        Assert.Contains("loja=False", s[3]);
+        Assert.Contains("LoadLevel 3: no such level here, the scene stays", s[2]);
+        Assert.Contains("OpenURL https://play.google.com/store/apps/developer?id=Example+Studio", s[2]);
+        Assert.Matches("(?s)Box \\(200,50,450,200\\).*DrawTexture \\(225,70,100,90\\)", s[2]);
+        Assert.Contains("Label (319,250,200,45) \"relive the horse\"", s[3]);
+        Assert.Contains("especie=6", s[3]);
+        Assert.Contains("loja=False", s[4]);
     }
 
     [Fact]
@@ -213,14 +214,15 @@ public class Jogos
     }
 
     [Fact]
-    public void Anuncio_revive_o_cavalo_uma_vez_e_o_deixa_calmo()
+    public void Anuncio_revive_o_cavalo_uma_vez_e_troca_o_alvo()
     {
-        var s = Rodar(Aberto + "tap prato\nwait 1100\nshow\nad\nwait 1\nshow\ntap cavalo\nwait 10\nshow\nwait 1000\nshow");
+        var s = Rodar(Aberto + "tap prato\nwait 1100\nshow\nad\nwait 1\nshow\ntap cavalo\nwait 10\nshow\nwait 1000\nshow\nad\nwait 1\nshow");
         Assert.Contains("clip=Death vivo=False", s[1]);
         Assert.Contains("vivo=True espantado=False prato=False pratotoc=True", s[2]);
         Assert.Contains("clip=jumping flags: comertoc", s[3]);
         Assert.Contains("clip=Tarsus vivo=True espantado=False", s[3]);
         Assert.Contains("clip=Death vivo=False", s[4]);
+        Assert.Contains("vivo=True espantado=False prato=True pratotoc=False", s[5]);
     }
 
     [Fact]
