@@ -712,7 +712,7 @@ public class IA_gato : MonoBehaviour
 			tempocutucada = 1.7f;
 			// Range(6, 8) gives 6 or 7.
 			Randomcutucada = UnityEngine.Random.Range(6, 8);
-			Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("cutucou aranha", Randomcutucada));
+			Debug.Log("cutucou aranha" + Randomcutucada);
 		}
 	}
 }
