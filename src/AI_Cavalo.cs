@@ -76,15 +76,11 @@ public class AI_Cavalo : MonoBehaviour
 		}
 		// Faces away from the look rotation, since DistV points from the target back to the horse;
 		// this runs even when the horse is dead.
-		float anguloY = rotQ.eulerAngles.y + 180;
 		Quaternion rotacaoAtual = transform.rotation;
 		Vector3 angulos = rotacaoAtual.eulerAngles;
-		float novoY;
-		angulos.y = novoY = anguloY;
-		Vector3 novosAngulos;
-		rotacaoAtual.eulerAngles = novosAngulos = angulos;
-		Quaternion novaRotacao;
-		transform.rotation = novaRotacao = rotacaoAtual;
+		angulos.y = rotQ.eulerAngles.y + 180;
+		rotacaoAtual.eulerAngles = angulos;
+		transform.rotation = rotacaoAtual;
 		if (vivo == sim)
 		{
 			// rota must hold at least five entries, because rotarandom is drawn from Range(0, 5),

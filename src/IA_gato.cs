@@ -246,27 +246,21 @@ public class IA_gato : MonoBehaviour
 		{
 			animacao = 2;
 		}
-		Plane chao;
-		Ray raio;
-		float distancia;
-		Vector3 ponto;
-		Quaternion rotacao;
 		if (!clicoupata && !clicoupataorelha && !comer && !deitar && !deitado && !cInicio && !sentado && !chamando && !chamou && !brincarB && !Bolinha.segurando && !play && !beber && !arranhar && !comertoc)
 		{
 			if (clicouplano == sim && Input.GetKeyDown(KeyCode.Mouse0))
 			{
 				entrou = false;
 				smooth = 1;
-				chao = new Plane(Vector3.up, transform.position);
-				raio = Camera.main.ScreenPointToRay(Input.mousePosition);
-				distancia = 0;
+				Plane chao = new Plane(Vector3.up, transform.position);
+				Ray raio = Camera.main.ScreenPointToRay(Input.mousePosition);
 				// Raycasts against a horizontal plane at the cat's own height, so a tap sets a
 				// target on the floor level.
-				if (chao.Raycast(raio, out distancia))
+				if (chao.Raycast(raio, out float distancia))
 				{
-					ponto = raio.GetPoint(distancia);
+					Vector3 ponto = raio.GetPoint(distancia);
 					targetPosition = raio.GetPoint(distancia);
-					rotacao = Quaternion.LookRotation(ponto - transform.position);
+					Quaternion rotacao = Quaternion.LookRotation(ponto - transform.position);
 					transform.rotation = rotacao;
 				}
 			}
@@ -423,21 +417,14 @@ public class IA_gato : MonoBehaviour
 			DistV = transform.position - comidaAgua.transform.position;
 			rotQ = Quaternion.LookRotation(DistV);
 		}
-		float anguloY;
-		Quaternion rotacaoAtual;
-		Vector3 angulos;
 		if (comer == sim || deitar == sim || cInicio == sim || chamando == sim || brincarB == sim || beber == sim || arranhar == sim || comertoc == sim)
 		{
 			// As with the horse, adding 180 turns DistV into a facing toward the target.
-			anguloY = rotQ.eulerAngles.y + 180;
-			rotacaoAtual = transform.rotation;
-			angulos = rotacaoAtual.eulerAngles;
-			float novoY;
-			angulos.y = novoY = anguloY;
-			Vector3 novosAngulos;
-			rotacaoAtual.eulerAngles = novosAngulos = angulos;
-			Quaternion novaRotacao;
-			transform.rotation = novaRotacao = rotacaoAtual;
+			Quaternion rotacaoAtual = transform.rotation;
+			Vector3 angulos = rotacaoAtual.eulerAngles;
+			angulos.y = rotQ.eulerAngles.y + 180;
+			rotacaoAtual.eulerAngles = angulos;
+			transform.rotation = rotacaoAtual;
 		}
 		if (!comer && beber == sim && !comendo && !comertoc)
 		{
