@@ -8,7 +8,7 @@ public class Bolinha : MonoBehaviour
 	public Camera cameramira;
 
 
-	public float Distance;
+	public float Distance = 10;
 
 
 	public Ray raio;
@@ -23,7 +23,7 @@ public class Bolinha : MonoBehaviour
 	public GameObject bolinha;
 
 
-	public int vel;
+	public int vel = 1;
 
 
 	[NonSerialized]
@@ -53,12 +53,6 @@ public class Bolinha : MonoBehaviour
 
 	public Vector3 pos;
 
-
-	public Bolinha()
-	{
-		Distance = 10;
-		vel = 1;
-	}
 
 	public virtual void Start()
 	{

@@ -115,10 +115,10 @@ public class IA_gato : MonoBehaviour
 	public GameObject Ocamera;
 
 
-	public float TAndar;
+	public float TAndar = 3.5f;
 
 
-	public int RAndar;
+	public int RAndar = 5;
 
 
 	public bool cutucada;
@@ -215,12 +215,6 @@ public class IA_gato : MonoBehaviour
 
 	public float tempoanimacao;
 
-
-	public IA_gato()
-	{
-		TAndar = 3.5f;
-		RAndar = 5;
-	}
 
 	public virtual void Start()
 	{

@@ -126,10 +126,6 @@ public class Idioma : UnityEngine.MonoBehaviour
     [NonSerialized]
     public static string AranhaCheia;
 
-    public Idioma()
-    {
-    }
-
     public virtual void Start()
     {
         // Start runs before the first Update, so the flags written there come from these saved
@@ -283,9 +279,5 @@ public class Idioma : UnityEngine.MonoBehaviour
             AranhaCheia = "Spider es completa";
             sIdioma = "Idioma";
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

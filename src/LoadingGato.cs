@@ -3,10 +3,6 @@ using System;
 [Serializable]
 public class LoadingGato : UnityEngine.MonoBehaviour
 {
-    public LoadingGato()
-    {
-    }
-
     /// <summary>
     /// Start runs before Update, so landscape is set before the scene switch below.
     /// </summary>
@@ -16,8 +12,4 @@ public class LoadingGato : UnityEngine.MonoBehaviour
     /// Loads "Inicio" on this object's first Update, so this screen shows for about one frame.
     /// </summary>
     public virtual void Update() => UnityEngine.Application.LoadLevel("Inicio");
-
-    public virtual void Main()
-    {
-    }
 }

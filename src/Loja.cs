@@ -92,10 +92,6 @@ public class Loja : UnityEngine.MonoBehaviour
 
     public UnityEngine.GUISkin sairS;
 
-    public Loja()
-    {
-    }
-
     /// <summary>
     /// Page 5, the games page, is the page shown first. The shop starts closed, and both timers
     /// start at their top values.
@@ -369,9 +365,5 @@ public class Loja : UnityEngine.MonoBehaviour
                     UnityEngine.Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
             }
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }

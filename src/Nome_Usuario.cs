@@ -8,10 +8,6 @@ public class Nome_Usuario : UnityEngine.MonoBehaviour
 
     public string PNomeUsuario;
 
-    public Nome_Usuario()
-    {
-    }
-
     public virtual void Start() => NomeUsuario = UnityEngine.PlayerPrefs.GetString("NomeUsuario");
 
     public virtual void Update()
@@ -23,9 +19,5 @@ public class Nome_Usuario : UnityEngine.MonoBehaviour
         // Any name shorter than 2 characters, including an empty one, becomes "Anonimo".
         if (NomeUsuario.Length < 2)
             NomeUsuario = "Anonimo";
-    }
-
-    public virtual void Main()
-    {
     }
 }

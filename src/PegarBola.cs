@@ -7,10 +7,6 @@ public class PegarBola : UnityEngine.MonoBehaviour
 
     public bool disco;
 
-    public PegarBola()
-    {
-    }
-
     public virtual void Start()
     {
     }
@@ -44,9 +40,5 @@ public class PegarBola : UnityEngine.MonoBehaviour
             IA_gato.brincarB = value;
             UnityEngine.Debug.Log("bola");
         }
-    }
-
-    public virtual void Main()
-    {
     }
 }
