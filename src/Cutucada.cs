@@ -58,8 +58,8 @@ public class Cutucada : MonoBehaviour
 	public virtual void Update()
 	{
 		bool sim = true;
-		// click blocks most tap targets while the cat is busy; deitar is tested twice.
-		if (IA_gato.deitado == sim || IA_gato.dormindo == sim || IA_gato.deitar == sim || IA_gato.deitar == sim || IA_gato.chamando == sim || IA_gato.clicoupata == sim || IA_gato.comer == sim || IA_gato.chamou == sim || IA_gato.brincarB == sim)
+		// click blocks most tap targets while the cat is busy.
+		if (IA_gato.deitado == sim || IA_gato.dormindo == sim || IA_gato.deitar == sim || IA_gato.chamando == sim || IA_gato.clicoupata == sim || IA_gato.comer == sim || IA_gato.chamou == sim || IA_gato.brincarB == sim)
 		{
 			click = true;
 		}

@@ -221,7 +221,7 @@ public class Idioma : UnityEngine.MonoBehaviour
             Faminta = "Hungry";
             Morrendo = "Dying";
             bemvindoNovato = "Hello player, welcome to game! Choose a name for your Bear and a language to start.";
-            bemvindo = "Hello, " + Nome_Usuario.NomeUsuario + string.Empty;
+            bemvindo = "Hello, " + Nome_Usuario.NomeUsuario;
             pUpdates = "More Games Pets";
             tbPaginaL1 = "basic food";
             tbPaginaL2 = "live food";
@@ -263,7 +263,7 @@ public class Idioma : UnityEngine.MonoBehaviour
             Faminta = "Hambriento";
             Morrendo = "Moribundo";
             bemvindoNovato = "Hola Jugador, bienvenido, elegir un nombre para su Bear y su idioma para empezar.";
-            bemvindo = "Hola, " + Nome_Usuario.NomeUsuario + string.Empty;
+            bemvindo = "Hola, " + Nome_Usuario.NomeUsuario;
             pUpdates = "Otros juegos Pets";
             tbPaginaL1 = "Alimento Basico";
             tbPaginaL2 = "Comida viva";
