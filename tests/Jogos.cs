@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of ../shared/JOBS.md, then the rules they rest on. Each run is the start program
+// One test for each thing the game does, then the rules they rest on. Each run is the start program
 // in a folder of its own, so no static field and no PlayerPrefs outlive it.
 public class Jogos
 {
